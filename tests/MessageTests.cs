@@ -23,12 +23,15 @@ public class MessageTests
     }
 
     /// <summary>
-    /// Round-trips a response built from the command and checks that it carries the command's CommandID.
+    /// Round-trips a response built from the command, checks that it carries the command's CommandID and
+    /// returns what was read.
     /// </summary>
-    private static void RoundTripResponse<T>(MessageResponseBase response, MessageCommandBase command, string wireName)
+    private static T RoundTripResponse<T>(MessageResponseBase response, MessageCommandBase command, string wireName)
         where T : MessageResponseBase
     {
-        Assert.Equal(command.CommandID, RoundTrip<T>(response, wireName, out _).CommandID);
+        T read = RoundTrip<T>(response, wireName, out _);
+        Assert.Equal(command.CommandID, read.CommandID);
+        return read;
     }
 
     [Fact]
@@ -111,9 +114,8 @@ public class MessageTests
         var command = RoundTrip<MessageScaleGetNamesCmdV1>(new MessageScaleGetNamesCmdV1(), "ScaleGetNamesCmdV1", out _);
         var response = new MessageScaleGetNamesResV1(command, new List<ScaleEntry> { new("Counter", "Serial"), new("Back", "Opos") });
 
-        var read = RoundTrip<MessageScaleGetNamesResV1>(response, "ScaleGetNamesResV1", out _);
+        var read = RoundTripResponse<MessageScaleGetNamesResV1>(response, command, "ScaleGetNamesResV1");
 
-        Assert.Equal(command.CommandID, read.CommandID);
         Assert.Equal(new[] { ("Counter", "Serial"), ("Back", "Opos") }, read.ScaleNames.ConvertAll(e => (e.Name, e.Type)));
     }
 
@@ -157,9 +159,8 @@ public class MessageTests
         var command = RoundTrip<MessageScannerGetNamesCmdV1>(new MessageScannerGetNamesCmdV1(), "ScannerGetNamesCmdV1", out _);
         var response = new MessageScannerGetNamesResV1(command, new List<ScannerEntry> { new("Front", "Serial") });
 
-        var read = RoundTrip<MessageScannerGetNamesResV1>(response, "ScannerGetNamesResV1", out _);
+        var read = RoundTripResponse<MessageScannerGetNamesResV1>(response, command, "ScannerGetNamesResV1");
 
-        Assert.Equal(command.CommandID, read.CommandID);
         Assert.Equal(new[] { ("Front", "Serial") }, read.ScannerNames.ConvertAll(e => (e.Name, e.Type)));
     }
 
